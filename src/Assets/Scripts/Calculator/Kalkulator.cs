@@ -59,18 +59,18 @@ public class Kalkulator : MonoBehaviour
         {
             var prethodni = tmp.text;
             List<string> RES = new List<string>();
-            string[] tmp1 = (tmp.text).Split('+', '-', '*', '/');
-            foreach (var item in tmp1)
+            string[] clanovi = (tmp.text).Split('+', '-', '*', '/');
+            foreach (var item in clanovi)
             {
                 Debug.Log(item);
 
                 if (item.Contains('^'))
                 {
-                    var Generator = item.Split('^');
-                    for (int i = 0; i < Generator.Length; i += 2)
+                    var delovi = item.Split('^');
+                    for (int i = 0; i < delovi.Length; i += 2)
                     {
 
-                        RES.Add(Convert.ToString(Math.Pow(Convert.ToDouble(Generator[i]), Convert.ToDouble(Generator[i + 1]))));
+                        RES.Add(Convert.ToString(Math.Pow(Convert.ToDouble(delovi[i]), Convert.ToDouble(delovi[i + 1]))));
                     }
                 }
 
@@ -81,7 +81,7 @@ public class Kalkulator : MonoBehaviour
 
             int BROJACMENJANJA = 0;
             StringBuilder SB = new StringBuilder(prethodni);
-            foreach (var item in tmp1)
+            foreach (var item in clanovi)
             {
                 if (item.Contains('^'))
                 {

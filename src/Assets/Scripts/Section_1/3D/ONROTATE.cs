@@ -12,7 +12,7 @@ public class ONROTATE : MonoBehaviour
     public Mesh New3;
     public MeshFilter current;
     MeshFilter buffer;
-    int numm;
+    int shape;
     public List<GameObject> list;
     public int number;
 
@@ -27,11 +27,11 @@ public class ONROTATE : MonoBehaviour
                 slikatrougle[i].SetActive(false);
             }
             if (number >= 2)
-                sprites[numm].SetActive(true);
+                sprites[shape].SetActive(true);
             if (number >= 1)
-                list[numm].SetActive(true);
+                list[shape].SetActive(true);
             if (number >= 3)
-                slikatrougle[numm].SetActive(true);
+                slikatrougle[shape].SetActive(true);
         }
         catch
         {
@@ -76,23 +76,23 @@ public class ONROTATE : MonoBehaviour
 
         if (Input.GetKeyDown("o"))
         {
-            if (numm == 0)
+            if (shape == 0)
             {
                 current.mesh = New1;
                 number = 0;
-                numm = 1;
+                shape = 1;
             }
-            else if (numm == 1)
+            else if (shape == 1)
             {
                 current.mesh = New2;
                 number = 0;
-                numm = 2;
+                shape = 2;
             }
-            else if (numm == 2)
+            else if (shape == 2)
             {
                 current.mesh = New3;
                 number = 0;
-                numm = 0;
+                shape = 0;
             }
 
 
@@ -116,11 +116,11 @@ public class ONROTATE : MonoBehaviour
             slikatrougle[i].SetActive(false);
         }
         if (number >= 3)
-            slikatrougle[numm].SetActive(true);
+            slikatrougle[shape].SetActive(true);
         if (number >= 2)
-            list[numm].SetActive(true);
+            list[shape].SetActive(true);
         if (number >= 1)
-            sprites[numm].SetActive(true);
+            sprites[shape].SetActive(true);
 
 
     }

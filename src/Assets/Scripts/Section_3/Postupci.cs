@@ -5,12 +5,12 @@ public class Postupci : MonoBehaviour
 {
     public List<GameObject> list;
     public TMP_Text TEXT;
-    int ant = 1;
+    int step = 1;
     void Start()
     {
         for(int i = 0; i < list.Count;i++)
         {
-            if (i + 1 == ant)
+            if (i + 1 == step)
             {
                 list[i].SetActive(true);
             }
@@ -24,17 +24,17 @@ public class Postupci : MonoBehaviour
 
     void Update()
     {
-        TEXT.text = ant.ToString();
+        TEXT.text = step.ToString();
     }
     public void increse()
     {
-        if (ant < list.Count)
-            ant++;
+        if (step < list.Count)
+            step++;
 
 
         for (int i = 0; i < list.Count; i++)
         {
-            if (i + 1 == ant)
+            if (i + 1 == step)
             {
                 list[i].SetActive(true);
             }
@@ -46,12 +46,12 @@ public class Postupci : MonoBehaviour
     }
     public void DEincrese()
     {
-        if(ant>1)
-        ant--;
+        if(step>1)
+        step--;
 
         for (int i = 0; i < list.Count; i++)
         {
-            if (i+1 != ant)
+            if (i+1 != step)
             {
                 list[i].SetActive(false);
 
